@@ -10,18 +10,18 @@ namespace AlbeLia
     {
         static int Main(string[] args)
         {
-            string decodeto = "";
+            string request = "";
             for (int i = 0; i < args.Length; i++)
             {
-                if (String.IsNullOrEmpty(decodeto))
-                    decodeto += args[i];
+                if (String.IsNullOrEmpty(request))
+                    request += args[i];
                 else
-                    decodeto += " " + args[i];
+                    request += " " + args[i];
             }
 
             try
             {
-                byte[] bytes = Encoding.UTF8.GetBytes(decodeto);
+                byte[] bytes = Encoding.UTF8.GetBytes(request);
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create("http://license.example:7843/Methods/LandadexLicMethods.ashx");
                 req.Method = "POST";
                 req.ContentType = "application/json";
